@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.SafetyInspection.Permissions;
+
+public static class SafetyInspectionPermissions;

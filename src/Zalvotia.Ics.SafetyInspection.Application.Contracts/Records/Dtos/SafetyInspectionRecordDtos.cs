@@ -1,0 +1,19 @@
+namespace Zalvotia.Ics.SafetyInspection.Records.Dtos;
+
+public class CloseSafetyInspectionRecordDto
+{
+    public bool IsClosed { get; set; }
+    public DateTime? CloseTime { get; set; }
+    public Guid? CloserId { get; set; }
+    public string CloserName { get; set; }
+    public string ProblemReason { get; set; }
+    public string TreatmentMethod { get; set; }
+    public string ProcessingResults { get; set; }
+}
+
+public class SafetyInspectionRecordDto : CloseSafetyInspectionRecordDto
+{
+    public Guid Id { get; set; }
+}
+
+public class CreateUpdateSafetyInspectionRecordDto;

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.SafetyInspection.Records;
+
+public interface ISafetyInspectionRecordAppService;

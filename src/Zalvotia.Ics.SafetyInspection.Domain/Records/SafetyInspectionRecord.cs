@@ -1,0 +1,13 @@
+namespace Zalvotia.Ics.SafetyInspection.Records;
+
+public class SafetyInspectionRecord
+{
+    public Guid Id { get; set; }
+    public bool IsClosed { get; set; }
+    public DateTime? CloseTime { get; set; }
+    public Guid? CloserId { get; set; }
+    public string CloserName { get; set; }
+    public string ProblemReason { get; set; }
+    public string TreatmentMethod { get; set; }
+    public string ProcessingResults { get; set; }
+}
