@@ -35,9 +35,7 @@ namespace Volo.Abp.Modularity
                 var maps = provider.GetRequiredService<IOptions<AutoMapper.AbpAutoMapperOptions>>().Value.Maps;
                 var configuration = new MapperConfiguration(expression => maps.ForEach(map => expression.AddMaps(map.Module)));
                 if (maps.Exists(map => map.Validate))
-                {
                     configuration.AssertConfigurationIsValid();
-                }
                 return configuration.CreateMapper();
             });
     }

@@ -1,5 +1,6 @@
 using AutoMapper;
 using Zalvotia.Ics.SafetyInspection.Records;
+using Zalvotia.Ics.SafetyInspection.Records.Dtos;
 
 namespace Zalvotia.Ics.SafetyInspection;
 
@@ -7,7 +8,7 @@ public class SafetyInspectionApplicationAutoMapperProfile : Profile
 {
     public SafetyInspectionApplicationAutoMapperProfile()
     {
-        CreateMap<SafetyInspectionRecord, Records.Dtos.SafetyInspectionRecordDto>();
-        CreateMap<Records.Dtos.CreateUpdateSafetyInspectionRecordDto, SafetyInspectionRecord>(MemberList.Source);
+        CreateMap<SafetyInspectionRecord, SafetyInspectionRecordDto>();
+        CreateMap<CreateUpdateSafetyInspectionRecordDto, SafetyInspectionRecord>(MemberList.Source);
     }
 }
